@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Sarbatori : MonoBehaviour
+{
+    public Dropdown avril;
+    public Dropdown noel;
+    public GameObject img1C;
+    public GameObject img2C;
+    public GameObject img1B;
+    public GameObject img2B;
+    public AudioSource audioC;
+
+    private bool a = true;
+    private bool b = true;
+    private int scor1;
+    public GameObject fin;
+
+    public void OnValueChane()
+    {
+        if(avril.value == 2 && a == true) 
+        {
+            audioC.Play();
+            scor1++;
+            img1B.SetActive(false);
+            img1C.SetActive(true);
+            a = false;
+            avril.interactable = false;
+        }
+        else if(avril.value != 0 && avril.value != 2)
+        {
+            img1B.SetActive(true);
+        }
+        if(noel.value == 1 && b ==true)
+        {
+            audioC.Play();
+            scor1++;
+            img2B.SetActive(false);
+            img2C.SetActive(true);
+            b = false;
+            noel.interactable = false;
+        }
+        else if(noel.value != 0 && noel.value != 1)
+        {
+            img2B.SetActive(true);
+        }
+
+        if(scor1 >= 2)
+        {
+            fin.SetActive(true);
+        }
+    }
+}
