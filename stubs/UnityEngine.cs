@@ -1,17 +1,13 @@
-// A stand-in for the Unity engine: only what the scripts call, with Unity's names, and the least of the
-// engine's own work that they rely on. The host (example/, tests/) calls Engine.Frame once a frame.
-using System;
-using System.Collections.Generic;
-using System.Linq;
+// A stand-in for the Unity engine: what the scripts call, and the least of the engine's work they rely on.
 using System.Reflection;
 
 namespace UnityEngine
 {
     public class GameObject
     {
-        public Transform transform = new Transform();
+        public Transform transform = new();
         public bool activeSelf { get; private set; } = true;
-        private List<Component> components = new List<Component>();
+        List<Component> components = new();
 
         public void SetActive(bool value) => activeSelf = value;
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
@@ -20,10 +16,6 @@ namespace UnityEngine
         {
             T component = new T { gameObject = this };
             components.Add(component);
-            if (component is MonoBehaviour behaviour)
-            {
-                Engine.behaviours.Add(behaviour);
-            }
             return component;
         }
     }
@@ -38,62 +30,50 @@ namespace UnityEngine
     public class MonoBehaviour : Component
     {
         public bool enabled = true;
-        internal bool started;
 
-        public void Invoke(string methodName, float time) => Engine.invokes.Add((this, methodName, Engine.now + time));
+        public MonoBehaviour() => Engine.behaviours.Add(this);
+        public void Invoke(string methodName, float time) => Engine.invokes.Add((Engine.now + time, () => Engine.Send(this, methodName)));
     }
 
-    // The engine's loop, which Unity keeps to itself.
     public static class Engine
     {
         internal static List<MonoBehaviour> behaviours = new();
-        internal static List<(MonoBehaviour target, string method, float time)> invokes = new();
+        static HashSet<MonoBehaviour> started = new();
+        internal static List<(float time, Action call)> invokes = new();
         internal static float now;
 
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
             now += deltaTime;
-            foreach (MonoBehaviour b in Running().Where(b => !b.started))
-            {
-                b.started = true;
+            foreach (MonoBehaviour b in Running().Where(started.Add))
                 Send(b, "Start");
-            }
-            foreach (var call in invokes.Where(i => i.time <= now).ToArray())
+            foreach (var due in invokes.Where(i => i.time <= now).ToArray())
             {
-                invokes.Remove(call);
-                Send(call.target, call.method);
+                invokes.Remove(due);
+                due.call();
             }
             SendAll("OnGUI");
         }
 
-        internal static void SendAll(string message)
-        {
-            foreach (MonoBehaviour b in Running())
-            {
-                Send(b, message);
-            }
-        }
+        internal static void SendAll(string message) => Array.ForEach(Running(), b => Send(b, message));
 
         static MonoBehaviour[] Running() => behaviours.Where(b => b.enabled && b.gameObject.activeSelf).ToArray();
 
-        static void Send(MonoBehaviour b, string message) =>
+        internal static void Send(MonoBehaviour b, string message) =>
             b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(b, null);
     }
 
     public class Transform
     {
-        public Transform parent { get; private set; }
+        public Transform parent;
         public Vector3 position;
         public void SetParent(Transform p) => parent = p;
     }
 
     public record struct Vector3(float x, float y, float z);
 
-    public record struct Vector2(float x, float y)
-    {
-        public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
-    }
+    public record struct Vector2(float x, float y) { public static implicit operator Vector3(Vector2 v) => new(v.x, v.y, 0f); }
 
     public record struct Color(float r, float g, float b, float a);
     public record struct Rect(float x, float y, float width, float height);
@@ -103,29 +83,29 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public bool isPlaying { get; private set; }
+        public bool isPlaying;
         public void Play() => isPlaying = true;
     }
 
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
+        public static void LogWarning(object message) => Log(message);
     }
 
-    public static class Time { public static float deltaTime { get; internal set; } }
+    public static class Time { public static float deltaTime; }
 
     public static class Mathf { public static float Clamp01(float value) => Math.Clamp(value, 0f, 1f); }
 
     public static class GUI
     {
-        public static Color color = new Color(1f, 1f, 1f, 1f);
+        public static Color color = new(1f, 1f, 1f, 1f);
         public static int depth;
 
-        public static void DrawTexture(Rect position, Texture2D image) { } // stands for the renderer: draws nothing
+        public static void DrawTexture(Rect position, Texture2D image) { } // the renderer's part: draws nothing
     }
 
-    public static class Screen { public static int width = 1280, height = 720; }
+    public static class Screen { public static int width, height; }
 
     public static class Application
     {
@@ -138,34 +118,26 @@ namespace UnityEngine.UI
 {
     public class Text : Component { public string text; }
 
-    public class Dropdown : Component
-    {
-        public int value;
-        public bool interactable = true;
-    }
+    public class Dropdown : Component { public int value; public bool interactable = true; }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class PointerEventData
-    {
-        public Vector2 position;
-        public GameObject pointerDrag;
-    }
+    public class PointerEventData { public Vector2 position; public GameObject pointerDrag; }
 
-    public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
-    public interface IDragHandler { void OnDrag(PointerEventData eventData); }
-    public interface IEndDragHandler { void OnEndDrag(PointerEventData eventData); }
-    public interface IDropHandler { void OnDrop(PointerEventData eventData); }
-    public interface IPointerEnterHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler { void OnPointerExit(PointerEventData eventData); }
+    public interface IBeginDragHandler { }
+    public interface IDragHandler { }
+    public interface IEndDragHandler { }
+    public interface IDropHandler { }
+    public interface IPointerEnterHandler { }
+    public interface IPointerExitHandler { }
 }
 
 namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        public static string loadedScene { get; private set; }
+        public static string loadedScene;
 
         public static void LoadScene(string sceneName)
         {
