@@ -13,8 +13,7 @@ public class Fade : MonoBehaviour
         alpha += fadeDir * fadeSpeed * Time.deltaTime;
         alpha = Mathf.Clamp01(alpha);
 
-        Color tmp = GUI.color;
-        GUI.color = new Color(tmp.r, GUI.color.g, GUI.color.b, alpha);
+        GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
         GUI.depth = sorting;
 
         GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), fadeOutTexture);
