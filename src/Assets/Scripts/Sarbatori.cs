@@ -11,33 +11,33 @@ public class Sarbatori : MonoBehaviour
     public GameObject img2B;
     public AudioSource audioC;
 
-    private bool a = true;
-    private bool b = true;
+    private bool avrilOpen = true;
+    private bool noelOpen = true;
     private int scor1;
     public GameObject fin;
 
     public void OnValueChane()
     {
-        if(avril.value == 2 && a == true) 
+        if(avril.value == 2 && avrilOpen == true) 
         {
             audioC.Play();
             scor1++;
             img1B.SetActive(false);
             img1C.SetActive(true);
-            a = false;
+            avrilOpen = false;
             avril.interactable = false;
         }
         else if(avril.value != 0 && avril.value != 2)
         {
             img1B.SetActive(true);
         }
-        if(noel.value == 1 && b ==true)
+        if(noel.value == 1 && noelOpen ==true)
         {
             audioC.Play();
             scor1++;
             img2B.SetActive(false);
             img2C.SetActive(true);
-            b = false;
+            noelOpen = false;
             noel.interactable = false;
         }
         else if(noel.value != 0 && noel.value != 1)
